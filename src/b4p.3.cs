@@ -1,0 +1,62 @@
+using System;
+using System.IO.Ports;
+using System.Xml.Serialization;
+using System.Security.Cryptography;
+
+using Microsoft.WindowsCE.Forms;
+
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		private string __main_button109_click()
+		{
+			try
+			{
+				string dtStr = "";
+				string t1Str = "";
+				dtStr = Other.DateTimeParse((((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text), (timeFormat)).ToString(cul);
+				t1Str = Other.DateTimeParse(("00:01"), (timeFormat)).ToString(cul);
+				// Both parsed values are added as numbers and used as a tick count. An empty
+				// string counts as zero.
+				dtStr = new System.DateTime(((long)((((dtStr == "") ? 0 : (Double.Parse(dtStr, cul))) + ((t1Str == "") ? 0 : (Double.Parse(t1Str, cul))))))).ToString(timeFormat, cul);
+				((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text = dtStr;
+				return "";
+			}
+			catch (Exception __ex)
+			{
+				// The click still returns an empty string after the error is shown.
+				ShowError(__ex, "_main_button109_click");
+				return "";
+			}
+		}
+
+		private string __main_button110_click()
+		{
+			try
+			{
+				string dtStr = "";
+				string t1Str = "";
+				// Midnight is matched by its exact text, so this relies on timeFormat showing it
+				// as "00:00". Going below zero ticks would make the DateTime constructor throw.
+				if (((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text == "00:00")
+				{
+					((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text = "00:00";
+				}
+				else
+				{
+					dtStr = Other.DateTimeParse((((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text), (timeFormat)).ToString(cul);
+					t1Str = Other.DateTimeParse(("00:01"), (timeFormat)).ToString(cul);
+					dtStr = new System.DateTime(((long)((((dtStr == "") ? 0 : (Double.Parse(dtStr, cul))) - ((t1Str == "") ? 0 : (Double.Parse(t1Str, cul))))))).ToString(timeFormat, cul);
+					((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text = dtStr;
+				}
+				return "";
+			}
+			catch (Exception __ex)
+			{
+				ShowError(__ex, "_main_button110_click");
+				return "";
+			}
+		}
+	}
+}
