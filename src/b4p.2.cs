@@ -448,6 +448,7 @@ namespace Dbasic
                 // The writer is closed and removed from htStreams at once, because the key
                 // "_main_c2" must not stay registered. A later Add with the same key would throw.
                 if (htStreams.Contains("_main_c2")) { ((IStream)htStreams["_main_c2"]).Close(); htStreams.Remove("_main_c2"); GC.Collect(); }
+                var_main_soubor = var_main_nazev;
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Ulozi_Nazev", "main").ToLower(cul)]).Invoke();
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Nazev_Souboru", "main").ToLower(cul)]).Invoke();
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Data_Tabulka", "main").ToLower(cul)]).Invoke();
@@ -476,6 +477,7 @@ namespace Dbasic
                     __main_combobox14.Items.Add(var_main_seznam);
                     pocet = (var_main_k + 1D).ToString(cul);
                 }
+                var_main_value6 = "0"; var_main_value4 = "0"; var_main_value7 = "0"; var_main_value8a = "0"; var_main_value10a = "0"; var_main_value4a = "0"; var_main_value6a = "0";
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Pocet_Hodin1", "main").ToLower(cul)]).Invoke();
                 __main_label36.Text = var_main_value1;
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Pocet_Hodin2", "main").ToLower(cul)]).Invoke();
