@@ -137,8 +137,9 @@ namespace Dbasic
             foreach (FieldInfo f in typeof(b4p).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
             {
                 del0 sub = (del0)htSubs[f.Name.Substring(1) + "_click"];
-                if (sub != null && f.GetValue(this) is Control) ((Control)f.GetValue(this)).Click += delegate { sub(); };
-                if (sub != null && f.GetValue(this) is MenuItem) ((MenuItem)f.GetValue(this)).Click += delegate { sub(); };
+                if (sub == null) continue;
+                if (f.GetValue(this) is Control control) control.Click += delegate { sub(); };
+                if (f.GetValue(this) is MenuItem item) item.Click += delegate { sub(); };
             }
             __main_combobox14.SelectionChangeCommitted += delegate { __main_combobox14_selectionchanged(__main_combobox14.SelectedIndex.ToString(cul), __main_combobox14.Text); };
             __main_form9.VisibleChanged += delegate { if (__main_form9.Visible) ((del0)htSubs["_main_form9_show"]).Invoke(); };
