@@ -90,8 +90,7 @@ namespace Dbasic
             string[] kroky = { "+h", "+m", "-h", "-m" };
             for (int n = 103; n <= 110; n++)
             {
-                typeof(b4p).GetField("__main_button" + n, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this,
-                    Prvek(new Button(), __main_form2, kroky[(n - 103) % 4], 95 + 36 * ((n - 103) % 4), n < 107 ? 102 : 128, 35));
+                Tlacitko(n, __main_form2, kroky[(n - 103) % 4], 95 + 36 * ((n - 103) % 4), n < 107 ? 102 : 128, 35);
             }
             __main_label53 = Prvek(new Label(), __main_form2, "Diety", 0, 154, 40);
             __main_combobox13 = Prvek(new ComboBox(), __main_form2, "", 40, 154, 60);
@@ -112,13 +111,13 @@ namespace Dbasic
             string[] minuty = { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "15", "30" };
             for (int i = 0; i < 25; i++)
             {
-                Klavesa(14 + i, i.ToString("00", cul), 30 * (i % 5), 24 + 22 * (i / 5));
-                Klavesa(44 + i, i.ToString("00", cul), 30 * (i % 5), 164 + 22 * (i / 5));
+                Tlacitko(14 + i, __main_form7, i.ToString("00", cul), 30 * (i % 5), 24 + 22 * (i / 5), 28);
+                Tlacitko(44 + i, __main_form7, i.ToString("00", cul), 30 * (i % 5), 164 + 22 * (i / 5), 28);
             }
             for (int i = 0; i < 12; i++)
             {
-                Klavesa(minutyOd[i], minuty[i], 155 + 28 * (i % 3), 24 + 22 * (i / 3));
-                Klavesa(minutyDo[i], minuty[i], 155 + 28 * (i % 3), 164 + 22 * (i / 3));
+                Tlacitko(minutyOd[i], __main_form7, minuty[i], 155 + 28 * (i % 3), 24 + 22 * (i / 3), 28);
+                Tlacitko(minutyDo[i], __main_form7, minuty[i], 155 + 28 * (i % 3), 164 + 22 * (i / 3), 28);
             }
 
             __main_form9 = Okno(new CForm(), "", __main_menu49 = new MenuItem("OK"), __main_menu50 = new MenuItem("Zpět"));
@@ -161,9 +160,10 @@ namespace Dbasic
             return control;
         }
 
-        private void Klavesa(int number, string text, int x, int y)
+        // Sets the field __main_button<number> to a new button on the form.
+        private void Tlacitko(int number, Form form, string text, int x, int y, int width)
         {
-            typeof(b4p).GetField("__main_button" + number, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, Prvek(new Button(), __main_form7, text, x, y, 28));
+            typeof(b4p).GetField("__main_button" + number, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, Prvek(new Button(), form, text, x, y, width));
         }
 
         internal void ShowError(Exception e, string sub)
