@@ -281,8 +281,8 @@ namespace Dbasic
                 __main_textbox9.Text = "00";
                 // A reset leaves checkbox10 unchecked but visible. The button100 handler hides it
                 // again after calling this.
-                __main_checkbox10.Checked = bool.Parse("false".ToLower(cul));
-                __main_checkbox10.Visible = bool.Parse("true".ToLower(cul));
+                __main_checkbox10.Checked = false;
+                __main_checkbox10.Visible = true;
                 var_main_odhod = "00";
                 var_main_odmin = "00";
                 var_main_dohod = "00";
@@ -301,20 +301,20 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Nacte_Nazev", "main").ToLower(cul)]).Invoke();
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Nacte_Popis", "main").ToLower(cul)]).Invoke();
                 // The calendar is disabled in this mode, and checkbox4 is forced on while hidden.
-                __main_calendar1.Enabled = bool.Parse("false".ToLower(cul));
+                __main_calendar1.Enabled = false;
                 __main_textbox3.Text = var_main_tnazev;
                 __main_textbox1.Text = var_main_tpopis;
-                __main_checkbox4.Visible = bool.Parse("false".ToLower(cul));
-                __main_checkbox4.Checked = bool.Parse("true".ToLower(cul));
-                __main_checkbox10.Visible = bool.Parse("false".ToLower(cul));
-                __main_button41.Visible = bool.Parse("true".ToLower(cul));
-                __main_button69.Visible = bool.Parse("true".ToLower(cul));
-                __main_label67.Visible = bool.Parse("true".ToLower(cul));
-                __main_combobox13.Visible = bool.Parse("true".ToLower(cul));
-                __main_label6.Visible = bool.Parse("true".ToLower(cul));
-                __main_label7.Visible = bool.Parse("true".ToLower(cul));
-                __main_label8.Visible = bool.Parse("true".ToLower(cul));
-                __main_label53.Visible = bool.Parse("true".ToLower(cul));
+                __main_checkbox4.Visible = false;
+                __main_checkbox4.Checked = true;
+                __main_checkbox10.Visible = false;
+                __main_button41.Visible = true;
+                __main_button69.Visible = true;
+                __main_label67.Visible = true;
+                __main_combobox13.Visible = true;
+                __main_label6.Visible = true;
+                __main_label7.Visible = true;
+                __main_label8.Visible = true;
+                __main_label53.Visible = true;
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Click_Click", "main").ToLower(cul)]).Invoke();
                 return "";
             }
@@ -334,7 +334,7 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Nazev_Souboru", "main").ToLower(cul)]).Invoke();
                 // var_main_soubor is refreshed by Nazev_Souboru just above. The save therefore
                 // goes to the file named at that moment, not to whatever name was stored earlier.
-                __main_table2.SaveCSV(var_main_soubor, ";"[0], bool.Parse("false".ToLower(cul)));
+                __main_table2.SaveCSV(var_main_soubor, ';', false);
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Data_Tabulka", "main").ToLower(cul)]).Invoke();
                 // These totals are reset to "0" before Pocet_Hodin1 and Pocet_Hodin2 run. The
                 // labels then take value1 and value2 only after each recount, so this order must
@@ -400,7 +400,7 @@ namespace Dbasic
                 // cleared. FileInfo.Length throws if Seznam.csv does not exist, so a missing list
                 // file shows an error instead of an empty list.
                 if (new FileInfo(Path.Combine(b4pdir, "Seznam.csv")).Length < 5D) { var_main_nic = "0"; }
-                else { __main_table4.LoadCSV("Seznam.csv", ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul))); }
+                else { __main_table4.LoadCSV("Seznam.csv", ';', false, false); }
                 return "";
             }
             catch (Exception e330) { this.ShowError(e330, "_main_form9_show"); return ""; }
@@ -443,7 +443,7 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Nacte_Hodin", "main").ToLower(cul)]).Invoke();
                 // An existing month file is left untouched. Otherwise an empty UTF-8 file is
                 // created by opening a writer with append off.
-                if (File.Exists(Path.Combine(b4pdir, var_main_nazev)).ToString(cul).ToLower(cul) == "true") { var_main_nic = "0"; }
+                if (File.Exists(Path.Combine(b4pdir, var_main_nazev))) { var_main_nic = "0"; }
                 else { htStreams.Add("_main_c2", new CStreamWriter(Path.Combine(b4pdir, var_main_nazev), false, Encoding.UTF8)); }
                 // The writer is closed and removed from htStreams at once, because the key
                 // "_main_c2" must not stay registered. A later Add with the same key would throw.
@@ -462,7 +462,7 @@ namespace Dbasic
                 // Same under-5-bytes rule as the form9 show handler: the list is reloaded only
                 // when Seznam.csv holds at least one name.
                 if (new FileInfo(Path.Combine(b4pdir, "Seznam.csv")).Length < 5D) { var_main_nic = "0"; }
-                else { __main_table4.LoadCSV("Seznam.csv", ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul))); }
+                else { __main_table4.LoadCSV("Seznam.csv", ';', false, false); }
                 __main_combobox14.Items.Clear();
                 // The last row index is Count - 1. With an empty table this is -1, so the loop
                 // below does not run and the combo box stays empty.

@@ -62,29 +62,29 @@ __main_textbox9.Text = var__main_domin;
 // Only a value that LCompareEqual matches with "ANO" checks the box. Anything else, including an
 // empty cell, clears it, so a stale state never carries over from the previous row.
 if (LCompareEqual(var__main_priznak, "ANO")) {
-__main_checkbox4.Checked = bool.Parse("true".ToLower(cul));
+__main_checkbox4.Checked = true;
 } else {
-__main_checkbox4.Checked = bool.Parse("false".ToLower(cul));
+__main_checkbox4.Checked = false;
 }
 if (LCompareEqual(var__main_priznak2, "ANO")) {
-__main_checkbox10.Checked = bool.Parse("true".ToLower(cul));
+__main_checkbox10.Checked = true;
 } else {
-__main_checkbox10.Checked = bool.Parse("false".ToLower(cul));
+__main_checkbox10.Checked = false;
 }
 // These edit controls are switched visible and enabled here, so they appear only after a row has
 // been loaded.
-__main_checkbox4.Visible = bool.Parse("true".ToLower(cul));
-__main_button100.Visible = bool.Parse("true".ToLower(cul));
-__main_calendar1.Enabled = bool.Parse("true".ToLower(cul));
-__main_button41.Visible = bool.Parse("true".ToLower(cul));
-__main_button69.Visible = bool.Parse("true".ToLower(cul));
-__main_label67.Visible = bool.Parse("true".ToLower(cul));
-__main_combobox13.Visible = bool.Parse("true".ToLower(cul));
-__main_label6.Visible = bool.Parse("true".ToLower(cul));
-__main_label7.Visible = bool.Parse("true".ToLower(cul));
-__main_label8.Visible = bool.Parse("true".ToLower(cul));
-__main_label53.Visible = bool.Parse("true".ToLower(cul));
-dateFormat = ("dd/mm/yyyy").ToLower(cul).Replace("m", "M");
+__main_checkbox4.Visible = true;
+__main_button100.Visible = true;
+__main_calendar1.Enabled = true;
+__main_button41.Visible = true;
+__main_button69.Visible = true;
+__main_label67.Visible = true;
+__main_combobox13.Visible = true;
+__main_label6.Visible = true;
+__main_label7.Visible = true;
+__main_label8.Visible = true;
+__main_label53.Visible = true;
+dateFormat = "dd/MM/yyyy";
 // The parsed result is passed to the DateTime(long) constructor, which treats it as ticks.
 // Other.DateTimeParse must therefore return a tick count for dateFormat.
 __main_calendar1.Value = new DateTime((long)Other.DateTimeParse(var__main_kalendar, dateFormat));

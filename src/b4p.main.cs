@@ -182,7 +182,7 @@ namespace Dbasic
         {
             try
             {
-                if (File.Exists(Path.Combine(b4pdir, "Seznam.csv"))) { __main_table4.LoadCSV("Seznam.csv", ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul))); }
+                if (File.Exists(Path.Combine(b4pdir, "Seznam.csv"))) { __main_table4.LoadCSV("Seznam.csv", ';', false, false); }
                 for (double var_main_k = 0D; var_main_k < __main_table4.dataTable.DefaultView.Count; var_main_k = var_main_k + 1D)
                 {
                     __main_combobox14.Items.Add(__main_table4.GetCell("Seznam", (int)var_main_k, true));
@@ -227,7 +227,7 @@ namespace Dbasic
             try
             {
                 __main_table2.dataTable.Clear(); __main_table2.dataTable.AcceptChanges();
-                if (File.Exists(Path.Combine(b4pdir, var_main_soubor))) { __main_table2.LoadCSV(var_main_soubor, ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul))); }
+                if (File.Exists(Path.Combine(b4pdir, var_main_soubor))) { __main_table2.LoadCSV(var_main_soubor, ';', false, false); }
                 return "";
             }
             catch (Exception e) { this.ShowError(e, "_main_data_tabulka"); return ""; }
