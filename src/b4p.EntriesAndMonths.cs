@@ -473,7 +473,7 @@ namespace Dbasic
                 {
                     // pocet runs in step with var_main_k and is the row index read here. Rows 0 to
                     // Count - 1 of the "Seznam" column are added in table order.
-                    var_main_seznam = (string)__main_table4.GetCell("Seznam", (int)((pocet == "") ? 0D : double.Parse(pocet, cul)), true);
+                    var_main_seznam = __main_table4.GetCell("Seznam", (int)((pocet == "") ? 0D : double.Parse(pocet, cul)), true);
                     __main_combobox14.Items.Add(var_main_seznam);
                     pocet = (var_main_k + 1D).ToString(cul);
                 }

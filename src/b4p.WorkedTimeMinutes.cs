@@ -15,12 +15,12 @@ namespace Dbasic
 			{
 				string dtStr = "";
 				string t1Str = "";
-				dtStr = Other.DateTimeParse((((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text), (timeFormat)).ToString(cul);
-				t1Str = Other.DateTimeParse(("00:01"), (timeFormat)).ToString(cul);
+				dtStr = Other.DateTimeParse(__main_label68.Text, timeFormat).ToString(cul);
+				t1Str = Other.DateTimeParse("00:01", timeFormat).ToString(cul);
 				// Both parsed values are added as numbers and used as a tick count. An empty
 				// string counts as zero.
 				dtStr = new System.DateTime(((long)((((dtStr == "") ? 0 : (Double.Parse(dtStr, cul))) + ((t1Str == "") ? 0 : (Double.Parse(t1Str, cul))))))).ToString(timeFormat, cul);
-				((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text = dtStr;
+				__main_label68.Text = dtStr;
 				return "";
 			}
 			catch (Exception __ex)
@@ -39,16 +39,16 @@ namespace Dbasic
 				string t1Str = "";
 				// Midnight is matched by its exact text, so this relies on timeFormat showing it
 				// as "00:00". Going below zero ticks would make the DateTime constructor throw.
-				if (((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text == "00:00")
+				if (__main_label68.Text == "00:00")
 				{
-					((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text = "00:00";
+					__main_label68.Text = "00:00";
 				}
 				else
 				{
-					dtStr = Other.DateTimeParse((((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text), (timeFormat)).ToString(cul);
-					t1Str = Other.DateTimeParse(("00:01"), (timeFormat)).ToString(cul);
+					dtStr = Other.DateTimeParse(__main_label68.Text, timeFormat).ToString(cul);
+					t1Str = Other.DateTimeParse("00:01", timeFormat).ToString(cul);
 					dtStr = new System.DateTime(((long)((((dtStr == "") ? 0 : (Double.Parse(dtStr, cul))) - ((t1Str == "") ? 0 : (Double.Parse(t1Str, cul))))))).ToString(timeFormat, cul);
-					((Dbasic.EnhancedControls.CEnhancedLabel)(__main_label68)).Text = dtStr;
+					__main_label68.Text = dtStr;
 				}
 				return "";
 			}

@@ -25,28 +25,28 @@ __main_calendar1.m_dayPicker.firstDay = 1;
 // The row number goes through a string and back. Every GetCell below parses it again, and an empty
 // string falls back to row 0.
 var__main_vyber = __main_table2.CurrentCell.RowNumber.ToString(cul);
-var__main_kalendar = (string)(__main_table2.GetCell("Datum", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_preklad = (string)(__main_table2.GetCell("Den", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
- var__main_od1 = (string)(__main_table2.GetCell("Od", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
+var__main_kalendar = __main_table2.GetCell("Datum", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_preklad = __main_table2.GetCell("Den", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_od1 = __main_table2.GetCell("Od", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
 // "Od" is expected as "HH:MM". Remove(2, 3) keeps the first two characters as the hour. For
 // example, "07:45" gives "07". A value shorter than five characters makes Remove throw, and the
 // catch below handles it.
 var__main_odhod = var__main_od1.Remove(2, 3);
 // Remove(0, 3) drops "HH:" and keeps the rest as minutes. For example, "07:45" gives "45".
 var__main_odmin = var__main_od1.Remove(0, 3);
-var__main_do1 = (string)(__main_table2.GetCell("Do", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
+var__main_do1 = __main_table2.GetCell("Do", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
 // This uses the same "HH:MM" split as the start time, applied to "Do".
 var__main_dohod = var__main_do1.Remove(2, 3);
 var__main_domin = var__main_do1.Remove(0, 3);
-var__main_prestavka = (string)(__main_table2.GetCell("Pauza", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_zakazka = (string)(__main_table2.GetCell("Název", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_popis = (string)(__main_table2.GetCell("Popis", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_celk = (string)(__main_table2.GetCell("Celkem", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_pres = (string)(__main_table2.GetCell("Přesčas", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_diety = (string)(__main_table2.GetCell("Diety", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
-var__main_priznak2 = (string)(__main_table2.GetCell("Noční", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
+var__main_prestavka = __main_table2.GetCell("Pauza", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_zakazka = __main_table2.GetCell("Název", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_popis = __main_table2.GetCell("Popis", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_celk = __main_table2.GetCell("Celkem", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_pres = __main_table2.GetCell("Přesčas", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_diety = __main_table2.GetCell("Diety", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
+var__main_priznak2 = __main_table2.GetCell("Noční", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
 // Column "A" drives checkbox4 and column "Noční" drives checkbox10. Both are read as flags below.
-var__main_priznak = (string)(__main_table2.GetCell("A", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true));
+var__main_priznak = __main_table2.GetCell("A", (int)(var__main_vyber == "" ? 0d : double.Parse(var__main_vyber, cul)), true);
 __main_textbox3.Text = var__main_zakazka;
 __main_textbox1.Text = var__main_popis;
 __main_label67.Text = var__main_prestavka;
