@@ -34,9 +34,9 @@ namespace Dbasic
                 { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e74)
+            catch (Exception e)
             {
-                this.ShowError(e74, "_main_button73_click");
+                this.ShowError(e, "_main_button73_click");
                 return "";
             }
         }
@@ -59,9 +59,9 @@ namespace Dbasic
                 { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e85)
+            catch (Exception e)
             {
-                this.ShowError(e85, "_main_button74_click");
+                this.ShowError(e, "_main_button74_click");
                 return "";
             }
         }
@@ -83,7 +83,7 @@ namespace Dbasic
                 { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e96) { this.ShowError(e96, "_main_button75_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button75_click"); return ""; }
         }
 
         private string __main_button76_click()
@@ -101,7 +101,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e107) { this.ShowError(e107, "_main_button76_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button76_click"); return ""; }
         }
 
         private string __main_button77_click()
@@ -119,7 +119,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e118) { this.ShowError(e118, "_main_button77_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button77_click"); return ""; }
         }
 
         private string __main_button78_click()
@@ -137,7 +137,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e129) { this.ShowError(e129, "_main_button78_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button78_click"); return ""; }
         }
 
         private string __main_button79_click()
@@ -155,7 +155,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e140) { this.ShowError(e140, "_main_button79_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button79_click"); return ""; }
         }
 
         private string __main_button82_click()
@@ -173,7 +173,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e151) { this.ShowError(e151, "_main_button82_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button82_click"); return ""; }
         }
         private string __main_button83_click()
         {
@@ -190,7 +190,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e162) { this.ShowError(e162, "_main_button83_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button83_click"); return ""; }
         }
 
         private string __main_button97_click()
@@ -208,7 +208,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e173) { this.ShowError(e173, "_main_button97_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button97_click"); return ""; }
         }
 
         private string __main_button98_click()
@@ -226,7 +226,7 @@ namespace Dbasic
                 else { __main_textbox9.Text = cislo2; }
                 return "";
             }
-            catch (Exception e184) { this.ShowError(e184, "_main_button98_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button98_click"); return ""; }
         }
         private string __main_menu34_click()
         {
@@ -249,19 +249,19 @@ namespace Dbasic
                 __main_form7.close();
                 return "";
             }
-            catch (Exception e195) { this.ShowError(e195, "_main_menu34_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_menu34_click"); return ""; }
         }
 
         private string __main_menu35_click()
         {
             try { __main_form7.close(); return ""; }
-            catch (Exception e199) { this.ShowError(e199, "_main_menu35_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_menu35_click"); return ""; }
         }
 
         private string __main_button69_click()
         {
             try { __main_form7.show(); return ""; }
-            catch (Exception e202) { this.ShowError(e202, "_main_button69_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button69_click"); return ""; }
         }
 
         private string __main_vynulovani_hodnot()
@@ -289,7 +289,7 @@ namespace Dbasic
                 var_main_domin = "00";
                 return "";
             }
-            catch (Exception e246) { this.ShowError(e246, "_main_vynulovani_hodnot"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_vynulovani_hodnot"); return ""; }
         }
         private string __main_button100_click()
         {
@@ -318,7 +318,7 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Click_Click", "main").ToLower(cul)]).Invoke();
                 return "";
             }
-            catch (Exception e257) { this.ShowError(e257, "_main_button100_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button100_click"); return ""; }
         }
         private string __main_menu39_click()
         {
@@ -346,7 +346,7 @@ namespace Dbasic
                 __main_label37.Text = var_main_value2;
                 return "";
             }
-            catch (Exception e276) { this.ShowError(e276, "_main_menu39_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_menu39_click"); return ""; }
         }
         private string __main_menu48_click()
         {
@@ -376,18 +376,18 @@ namespace Dbasic
                 __main_combobox9.Text = var_main_mesic2;
                 return "";
             }
-            catch (Exception e314) { this.ShowError(e314, "_main_menu48_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_menu48_click"); return ""; }
         }
         private string __main_menu49_click()
         {
             try { __main_form9.close(); return ""; }
-            catch (Exception e317) { this.ShowError(e317, "_main_menu49_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_menu49_click"); return ""; }
         }
 
         private string __main_menu50_click()
         {
             try { __main_form9.close(); return ""; }
-            catch (Exception e320) { this.ShowError(e320, "_main_menu50_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_menu50_click"); return ""; }
         }
 
         private string __main_form9_show()
@@ -403,7 +403,7 @@ namespace Dbasic
                 else { __main_table4.LoadCSV("Seznam.csv", ';', false, false); }
                 return "";
             }
-            catch (Exception e330) { this.ShowError(e330, "_main_form9_show"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_form9_show"); return ""; }
         }
         private string __main_combobox14_selectionchanged(string var_main_index, string var_main_value)
         {
@@ -429,7 +429,7 @@ namespace Dbasic
                 __main_label37.Text = var_main_value2;
                 return "";
             }
-            catch (Exception e355) { this.ShowError(e355, "_main_combobox14_selectionchanged"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_combobox14_selectionchanged"); return ""; }
         }
 
         private string __main_button102_click()
@@ -468,8 +468,8 @@ namespace Dbasic
                 // below does not run and the combo box stays empty.
                 var_main_r = (__main_table4.dataTable.DefaultView.Count - 1D).ToString(cul);
                 pocet = "0";
-                double end4 = (var_main_r == "") ? 0D : double.Parse(var_main_r, cul);
-                for (double var_main_k = (pocet == "") ? 0D : double.Parse(pocet, cul); var_main_k <= end4; var_main_k = var_main_k + 1D)
+                double posledni = (var_main_r == "") ? 0D : double.Parse(var_main_r, cul);
+                for (double var_main_k = (pocet == "") ? 0D : double.Parse(pocet, cul); var_main_k <= posledni; var_main_k = var_main_k + 1D)
                 {
                     // pocet runs in step with var_main_k and is the row index read here. Rows 0 to
                     // Count - 1 of the "Seznam" column are added in table order.
@@ -484,7 +484,7 @@ namespace Dbasic
                 __main_label37.Text = var_main_value2;
                 return "";
             }
-            catch (Exception e379) { this.ShowError(e379, "_main_button102_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button102_click"); return ""; }
         }
 
         private string __main_button103_click()
@@ -506,7 +506,7 @@ namespace Dbasic
                 }
                 return "";
             }
-            catch (Exception e388) { this.ShowError(e388, "_main_button103_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button103_click"); return ""; }
         }
 
         private string __main_button105_click()
@@ -533,7 +533,7 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Click_Click", "main").ToLower(cul)]).Invoke();
                 return "";
             }
-            catch (Exception e433) { this.ShowError(e433, "_main_button105_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button105_click"); return ""; }
         }
 
         private string __main_button104_click()
@@ -553,7 +553,7 @@ namespace Dbasic
                 }
                 return "";
             }
-            catch (Exception e448) { this.ShowError(e448, "_main_button104_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button104_click"); return ""; }
         }
         private string __main_button106_click()
         {
@@ -574,7 +574,7 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Click_Click", "main").ToLower(cul)]).Invoke();
                 return "";
             }
-            catch (Exception e465) { this.ShowError(e465, "_main_button106_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button106_click"); return ""; }
         }
 
         private string __main_button107_click()
@@ -589,7 +589,7 @@ namespace Dbasic
                 __main_label68.Text = temp3;
                 return "";
             }
-            catch (Exception e484) { this.ShowError(e484, "_main_button107_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button107_click"); return ""; }
         }
 
         private string __main_button108_click()
@@ -612,7 +612,7 @@ namespace Dbasic
                 }
                 return "";
             }
-            catch (Exception e530) { this.ShowError(e530, "_main_button108_click"); return ""; }
+            catch (Exception e) { this.ShowError(e, "_main_button108_click"); return ""; }
         }
     }
 }

@@ -23,10 +23,10 @@ namespace Dbasic
 				__main_label68.Text = dtStr;
 				return "";
 			}
-			catch (Exception __ex)
+			catch (Exception e)
 			{
 				// The click still returns an empty string after the error is shown.
-				ShowError(__ex, "_main_button109_click");
+				ShowError(e, "_main_button109_click");
 				return "";
 			}
 		}
@@ -52,9 +52,9 @@ namespace Dbasic
 				}
 				return "";
 			}
-			catch (Exception __ex)
+			catch (Exception e)
 			{
-				ShowError(__ex, "_main_button110_click");
+				ShowError(e, "_main_button110_click");
 				return "";
 			}
 		}
