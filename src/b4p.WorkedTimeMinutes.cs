@@ -1,9 +1,4 @@
 using System;
-using System.IO.Ports;
-using System.Xml.Serialization;
-using System.Security.Cryptography;
-
-using Microsoft.WindowsCE.Forms;
 
 namespace Dbasic
 {

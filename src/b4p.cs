@@ -1,8 +1,6 @@
 namespace Dbasic
 {
 using System;
-using System.Windows.Forms;
-using System.Data.SqlClient;
 
 
 

@@ -8,8 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Microsoft.WindowsCE.Forms { }
-
 namespace Dbasic
 {
     public class Other
