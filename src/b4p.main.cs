@@ -87,10 +87,10 @@ namespace Dbasic
             __main_label8 = Prvek(new Label(), __main_form2, "Pauza", 0, 102, 40);
             __main_label67 = Prvek(new Label(), __main_form2, "", 40, 102, 50);
             __main_label68 = Prvek(new CEnhancedLabel(), __main_form2, "", 40, 128, 50);
-            string[] kroky = { "+h", "+m", "-h", "-m" };
+            string[] kroky = { "+h", "+m", "-h", "-m", "+h", "-h", "+m", "-m" };
             for (int n = 103; n <= 110; n++)
             {
-                Tlacitko(n, __main_form2, kroky[(n - 103) % 4], 95 + 36 * ((n - 103) % 4), n < 107 ? 102 : 128, 35);
+                Tlacitko(n, __main_form2, kroky[n - 103], 95 + 36 * ((n - 103) % 4), n < 107 ? 102 : 128, 35);
             }
             __main_label53 = Prvek(new Label(), __main_form2, "Diety", 0, 154, 40);
             __main_combobox13 = Prvek(new ComboBox(), __main_form2, "", 40, 154, 60);
