@@ -14,7 +14,7 @@ namespace Dbasic
 				t1Str = Other.DateTimeParse("00:01", timeFormat).ToString(cul);
 				// Both parsed values are added as numbers and used as a tick count. An empty
 				// string counts as zero.
-				dtStr = new System.DateTime(((long)((((dtStr == "") ? 0 : (Double.Parse(dtStr, cul))) + ((t1Str == "") ? 0 : (Double.Parse(t1Str, cul))))))).ToString(timeFormat, cul);
+				dtStr = new DateTime((long)(((dtStr == "") ? 0D : double.Parse(dtStr, cul)) + ((t1Str == "") ? 0D : double.Parse(t1Str, cul)))).ToString(timeFormat, cul);
 				__main_label68.Text = dtStr;
 				return "";
 			}
@@ -42,7 +42,7 @@ namespace Dbasic
 				{
 					dtStr = Other.DateTimeParse(__main_label68.Text, timeFormat).ToString(cul);
 					t1Str = Other.DateTimeParse("00:01", timeFormat).ToString(cul);
-					dtStr = new System.DateTime(((long)((((dtStr == "") ? 0 : (Double.Parse(dtStr, cul))) - ((t1Str == "") ? 0 : (Double.Parse(t1Str, cul))))))).ToString(timeFormat, cul);
+					dtStr = new DateTime((long)(((dtStr == "") ? 0D : double.Parse(dtStr, cul)) - ((t1Str == "") ? 0D : double.Parse(t1Str, cul)))).ToString(timeFormat, cul);
 					__main_label68.Text = dtStr;
 				}
 				return "";
